@@ -1,5 +1,6 @@
 namespace Elsalix.common.messages.discovery {
     using Elsalix.common.messages.discovery;
+    using Elsalix.common.messages.hostcontrol;
     using ProtoBuf;
     
     
@@ -366,6 +367,146 @@ namespace Elsalix.common.messages.discovery {
         private ProtoBuf.IExtension extensionObject;
         
         public ConnectionRequest() {
+        }
+        
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+    
+    [ProtoBuf.ProtoContractAttribute(Name="HostRecord")]
+    [System.Serializable()]
+    public class HostRecord : ProtoBuf.IExtensible {
+        
+        private ProtoBuf.IExtension extensionObject;
+        
+        public HostRecord() {
+        }
+        
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+    
+    [ProtoBuf.ProtoContractAttribute(Name="Rename")]
+    [System.Serializable()]
+    public class Rename : ProtoBuf.IExtensible {
+        
+        private ProtoBuf.IExtension extensionObject;
+        
+        public Rename() {
+        }
+        
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+    
+    [ProtoBuf.ProtoContractAttribute(Name="AddStaticIP")]
+    [System.Serializable()]
+    public class AddStaticIP : ProtoBuf.IExtensible {
+        
+        private ProtoBuf.IExtension extensionObject;
+        
+        public AddStaticIP() {
+        }
+        
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+    
+    [ProtoBuf.ProtoContractAttribute(Name="DeleteStaticIP")]
+    [System.Serializable()]
+    public class DeleteStaticIP : ProtoBuf.IExtensible {
+        
+        private ProtoBuf.IExtension extensionObject;
+        
+        public DeleteStaticIP() {
+        }
+        
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+    
+    [ProtoBuf.ProtoContractAttribute(Name="EnableDHCP")]
+    [System.Serializable()]
+    public class EnableDHCP : ProtoBuf.IExtensible {
+        
+        private ProtoBuf.IExtension extensionObject;
+        
+        public EnableDHCP() {
+        }
+        
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+    
+    [ProtoBuf.ProtoContractAttribute(Name="DisableDHCP")]
+    [System.Serializable()]
+    public class DisableDHCP : ProtoBuf.IExtensible {
+        
+        private ProtoBuf.IExtension extensionObject;
+        
+        public DisableDHCP() {
+        }
+        
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+    
+    [ProtoBuf.ProtoContractAttribute(Name="GetStaticIPs")]
+    [System.Serializable()]
+    public class GetStaticIPs : ProtoBuf.IExtensible {
+        
+        private ProtoBuf.IExtension extensionObject;
+        
+        public GetStaticIPs() {
+        }
+        
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+    
+    [ProtoBuf.ProtoContractAttribute(Name="SetGateway")]
+    [System.Serializable()]
+    public class SetGateway : ProtoBuf.IExtensible {
+        
+        private ProtoBuf.IExtension extensionObject;
+        
+        public SetGateway() {
+        }
+        
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+    
+    [ProtoBuf.ProtoContractAttribute(Name="ClearGateway")]
+    [System.Serializable()]
+    public class ClearGateway : ProtoBuf.IExtensible {
+        
+        private ProtoBuf.IExtension extensionObject;
+        
+        public ClearGateway() {
+        }
+        
+        ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {
+            return ProtoBuf.Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+        }
+    }
+    
+    [ProtoBuf.ProtoContractAttribute(Name="GetGateway")]
+    [System.Serializable()]
+    public class GetGateway : ProtoBuf.IExtensible {
+        
+        private ProtoBuf.IExtension extensionObject;
+        
+        public GetGateway() {
         }
         
         ProtoBuf.IExtension ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing) {

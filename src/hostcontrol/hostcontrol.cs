@@ -78,7 +78,7 @@ namespace Elsalix.common.messages.hostcontrol {
                 get {
                     // An absent id reads as 0, so callers must check connectionIdSpecified to tell
                     // absent from a real 0.
-                    return ((int)(this._connectionId ?? 0));
+                    return this._connectionId ?? 0;
                 }
                 set {
                     this._connectionId = value;
@@ -140,7 +140,7 @@ namespace Elsalix.common.messages.hostcontrol {
                     // When marked present from absent, the field takes the getter's "", so an
                     // empty string is written.
                     if (value == (this._name == null)) {
-                        this._name = value ? this.name : ((string)(null));
+                        this._name = value ? this.name : null;
                     }
                 }
             }
@@ -158,7 +158,7 @@ namespace Elsalix.common.messages.hostcontrol {
                 get {
                     // An absent flag reads as false, the same as an explicit false. Only
                     // exclusiveSpecified separates them.
-                    return ((bool)(this._exclusive ?? false));
+                    return this._exclusive ?? false;
                 }
                 set {
                     this._exclusive = value;
@@ -195,7 +195,7 @@ namespace Elsalix.common.messages.hostcontrol {
                 get {
                     // An absent address reads as 0. Check connectionIPSpecified before treating 0
                     // as a real value.
-                    return ((uint)(this._connectionIP ?? 0));
+                    return this._connectionIP ?? 0;
                 }
                 set {
                     this._connectionIP = value;
@@ -251,7 +251,7 @@ namespace Elsalix.common.messages.hostcontrol {
             get {
                 // 0 is returned both for an absent id and an explicit 0; connectionIdSpecified
                 // tells them apart.
-                return ((int)(this._connectionId ?? 0));
+                return this._connectionId ?? 0;
             }
             set {
                 this._connectionId = value;
@@ -284,7 +284,7 @@ namespace Elsalix.common.messages.hostcontrol {
             get {
                 // An absent setting reads as 0, indistinguishable from a sent 0 without
                 // verboseSettingSpecified.
-                return ((int)(this._verboseSetting ?? 0));
+                return this._verboseSetting ?? 0;
             }
             set {
                 this._verboseSetting = value;
@@ -354,7 +354,7 @@ namespace Elsalix.common.messages.hostcontrol {
                 // Switching presence on from absent stores "", so an empty name is then sent
                 // explicitly.
                 if (value == (this._filename == null)) {
-                    this._filename = value ? this.filename : ((string)(null));
+                    this._filename = value ? this.filename : null;
                 }
             }
         }
@@ -423,7 +423,7 @@ namespace Elsalix.common.messages.hostcontrol {
             }
             set {
                 if (value == (this._filename == null)) {
-                    this._filename = value ? this.filename : ((string)(null));
+                    this._filename = value ? this.filename : null;
                 }
             }
         }

@@ -1,5 +1,4 @@
 namespace Elsalix.common.messages.discovery {
-    using Elsalix.common.messages.discovery;
     using Elsalix.common.messages.hostcontrol;
     using ProtoBuf;
     

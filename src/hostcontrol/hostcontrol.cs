@@ -1,7 +1,6 @@
 namespace Elsalix.common.messages.hostcontrol {
     using System;
     using System.Xml.Serialization;
-    using Elsalix.common.messages.hostcontrol;
     using ProtoBuf;
     using System.Collections.Generic;
     
